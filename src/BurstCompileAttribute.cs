@@ -31,11 +31,10 @@ namespace Unity.Burst
         }
     
         /// <summary>
-        /// Write-only, so the value can be set on the attribute but not read back through this
-        /// property.
+        /// Read-write, so each can be given as a named argument and read back by the compiler.
         /// </summary>
-        public Support Support { set { m_Support = value; } }
-        public Accuracy Accuracy { set { m_Accuracy = value; } }
+        public Support Support { get { return m_Support; } set { m_Support = value; } }
+        public Accuracy Accuracy { get { return m_Accuracy; } set { m_Accuracy = value; } }
     }
 
     /// <summary>
